@@ -15,7 +15,7 @@ namespace 智能红外控制器配置工具
                     // Bits go in most significant first; if the register's top bit differs from
                     // the data bit, the bit shifted out is 1, so the polynomial is applied.
                     if ((((crc >> 31) & 1) != ((data[i] >> (7 - j)) & 1)))
-                        crc = (uint)((crc << 1) ^ 0x4c11db7);
+                        crc = (crc << 1) ^ 0x4c11db7;
                     else
                         crc <<= 1;
                 }

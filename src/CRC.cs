@@ -53,7 +53,7 @@ namespace 智能红外控制器配置工具
             int N, M;
             for (M = 0; M < byteLength; M++)
             {
-                CrcReg = (ushort)(CrcReg ^ Convert.ToUInt16(byteData[M]));
+                CrcReg = (ushort)(CrcReg ^ byteData[M]);
                 for (N = 0; N < 8; N++)
                 {
                     if ((CrcReg & 0x01) == 1)

@@ -20,8 +20,8 @@ namespace 智能红外控制器配置工具
                         crc <<= 1;
                 }
             }
-            // XOR with zero leaves the result unchanged, so empty input returns 0xFFFFFFFF.
-            return crc ^ 0x00000000;
+            // No final XOR, so empty input returns 0xFFFFFFFF.
+            return crc;
         }
 
         public static uint Crc32Ext(byte[] data)
